@@ -1,11 +1,15 @@
-// The example plays BizTalk's part for the LANNORIO artifacts: it runs a map on an XML file.
+// The example plays BizTalk's part for the LANNORIO artifacts: it runs a map on an XML file, or
+// submits an XML file to the XLANG/s host stand-in as a request-response receive.
 namespace LANNORIO.Example
 {
     using System;
+    using System.Collections.Generic;
     using System.IO;
     using System.Xml;
     using System.Xml.XPath;
+    using Microsoft.BizTalk.XLANGs.BTXEngine;
     using Microsoft.XLANGs.BaseTypes;
+    using Microsoft.XLANGs.Core;
 
     public static class Program
     {
@@ -16,8 +20,31 @@ namespace LANNORIO.Example
                 Console.WriteLine(RunMap(args[1], args[2]));
                 return 0;
             }
-            Console.Error.WriteLine("usage: map <map class> <file.xml>");
+            if (args.Length == 2 && args[0] == "submit")
+            {
+                XmlDocument request = new XmlDocument();
+                request.Load(args[1]);
+                IList<XMessage> answers = CreateHost().Receive(request);
+                for (int i = 0; i < answers.Count; i++)
+                {
+                    Console.WriteLine("Answer {0} ({1}):", i + 1, answers[i].GetType().Name);
+                    foreach (XSDPart part in answers[i].Parts)
+                    {
+                        Console.WriteLine("  {0}: {1}", part.Name, part.Document.OuterXml);
+                    }
+                }
+                return 0;
+            }
+            Console.Error.WriteLine("usage: map <map class> <file.xml> | submit <file.xml>");
             return 2;
+        }
+
+        // The host as BizTalk runs it here: the orchestrations of LANNORIO.Sample.Processes enlisted.
+        public static BTXSession CreateHost()
+        {
+            BTXSession host = new BTXSession();
+            host.Enlist(typeof(LANNORIO.Sample.Processes.Schemas.Demo).Assembly);
+            return host;
         }
 
         // Runs the map of LANNORIO.Mocking.Mappings named by its class on the document in the file.

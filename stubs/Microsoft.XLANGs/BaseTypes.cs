@@ -12,6 +12,114 @@ namespace Microsoft.XLANGs.BaseTypes
 
     public enum SchemaTypeEnum { Document, Property }
 
+    public enum EXLangSAccess { eInternal, ePublic }
+
+    public enum EXLangSMessageInfo { eNone, eThirdKind }
+
+    public enum EXLangSServiceInfo { eNone }
+
+    public enum EXLangSCallCompensationInfo { eNone, eHasRequestResponse }
+
+    public enum EXLangPredicateOperator { AND, Equals, Eq }
+
+    [Flags]
+    public enum EXLangSParameter { ePort = 1, eImplements = 2, eUses = 4 }
+
+    public enum Polarity { implements, uses }
+
+    // Attributes that only describe the compiled code to BizTalk's tools: nothing here reads them.
+    public sealed class BPELExportableAttribute : Attribute { public BPELExportableAttribute(bool exportable) { } }
+
+    public sealed class ServiceCallTreeAttribute : Attribute { public ServiceCallTreeAttribute(Type[] invoked, Type[] called, Type[] execed) { } }
+
+    public sealed class ServiceAttribute : Attribute { public ServiceAttribute(EXLangSAccess access, EXLangSServiceInfo info) { } }
+
+    public sealed class ServicePortsAttribute : Attribute { public ServicePortsAttribute(EXLangSParameter[] flags, Type[] types, string[] names, Type[] bindings) { } }
+
+    public sealed class StaticSubscriptionAttribute : Attribute { public StaticSubscriptionAttribute(int index, string port, string operation, int operationIndex, int convoySet, bool activation) { } }
+
+    public sealed class ActivationPredicateAttribute : Attribute
+    {
+        public ActivationPredicateAttribute(int index, bool[] promoted, Type[] properties, EXLangPredicateOperator[] operators, object[] values) { }
+
+        public ActivationPredicateAttribute(EXLangPredicateOperator join, bool[] promoted, Type[] properties, EXLangPredicateOperator[] operators, object[] values) { }
+    }
+
+    public sealed class CallCompensationAttribute : Attribute { public CallCompensationAttribute(EXLangSCallCompensationInfo info, string[] called, string[] compensated) { } }
+
+    public sealed class PortAttribute : Attribute { public PortAttribute(EXLangSParameter flags) { } }
+
+    public sealed class LogicalBindingAttribute : Attribute { }
+
+    public sealed class PortTypeAttribute : Attribute { public PortTypeAttribute(EXLangSAccess access, string name) { } }
+
+    public sealed class PortTypeOperationAttribute : Attribute { public PortTypeOperationAttribute(string name, Type[] messages, string[] faults) { } }
+
+    public sealed class PropertyTypeAttribute : Attribute { public PropertyTypeAttribute(string name, string ns, string xsdType, string type) { } }
+
+    public sealed class PropertyGuidAttribute : Attribute { public PropertyGuidAttribute(string guid) { } }
+
+    [AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
+    public sealed class DistinguishedFieldAttribute : Attribute
+    {
+        public DistinguishedFieldAttribute(Type type, string name) { }
+
+        public string XPath { get; set; }
+
+        public string XsdType { get; set; }
+    }
+
+    // A property that the receive promotes from the document at XPath.
+    [AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
+    public sealed class PropertyAttribute : Attribute
+    {
+        public PropertyAttribute(Type property)
+        {
+            Property = property;
+        }
+
+        public Type Property { get; }
+
+        public string XPath { get; set; }
+
+        public string XsdType { get; set; }
+    }
+
+    // The node of an envelope whose child records are the messages it carries.
+    [AttributeUsage(AttributeTargets.Class)]
+    public sealed class BodyXPathAttribute : Attribute
+    {
+        public BodyXPathAttribute(string bodyXPath)
+        {
+            BodyXPath = bodyXPath;
+        }
+
+        public string BodyXPath { get; }
+    }
+
+    [AttributeUsage(AttributeTargets.Class)]
+    public sealed class MessageTypeAttribute : Attribute
+    {
+        public MessageTypeAttribute(EXLangSAccess access, EXLangSMessageInfo info, string schema, Type[] partSchemas, string[] partNames, Type[] partTypes, int bodyPart, string messageType)
+        {
+            MessageType = messageType;
+        }
+
+        public string MessageType { get; }
+    }
+
+    public abstract class MessageDataPropertyBase
+    {
+        public abstract XmlQualifiedName Name { get; }
+
+        public abstract Type Type { get; }
+    }
+
+    public abstract class XLANGPart
+    {
+        public abstract void LoadFrom(XmlDocument document);
+    }
+
     [AttributeUsage(AttributeTargets.Class)]
     public sealed class SchemaTypeAttribute : Attribute
     {
@@ -104,6 +212,30 @@ namespace Microsoft.XLANGs.BaseTypes
                 }
                 throw new XmlSchemaException("No [SchemaReference] of " + _referrer + " names " + location);
             }
+        }
+    }
+
+    // The schema of a part that holds any XML document.
+    [Serializable]
+    public sealed class Any : SchemaBase
+    {
+        [NonSerialized]
+        private static object _rawSchema;
+
+        public override string XmlContent
+        {
+            get { return null; }
+        }
+
+        public override string[] RootNodes
+        {
+            get { return new string[0]; }
+        }
+
+        protected override object RawSchema
+        {
+            get { return _rawSchema; }
+            set { _rawSchema = value; }
         }
     }
 

@@ -459,6 +459,46 @@ namespace LANNORIO.Sample.Processes {
             }
         }
         
+        public global::Microsoft.XLANGs.Core.StopConditions segment0(global::Microsoft.XLANGs.Core.StopConditions stopOn) {
+            global::Microsoft.XLANGs.Core.Segment s = this._segments[0];
+            global::Microsoft.XLANGs.Core.Context ctx = (global::Microsoft.XLANGs.Core.Context)this._stateMgrs[0];
+            Receive2WayDemo.__Receive2WayDemo_root_0 __Receive2WayDemo_root_0ctx = ((Receive2WayDemo.__Receive2WayDemo_root_0)(this._stateMgrs[0]));
+            int progress = s.Progress;
+            if (progress < 0 || progress > 4) {
+                return global::Microsoft.XLANGs.Core.StopConditions.Completed;
+            }
+            if (progress <= 0) {
+                this.Mock2Way_FromLANNORIO = new LANNORIO.Sample.Processes.Demo2Way_FromLANNORIO_PT(0, this);
+                __Receive2WayDemo_root_0ctx.__subWrapper0 = new global::Microsoft.XLANGs.Core.SubscriptionWrapper(this.ActivationSubGuids[0]);
+                ctx.PrologueCompleted = true;
+                if (!this.PostProgressInc(s, ctx, 1)) {
+                    return global::Microsoft.XLANGs.Core.StopConditions.Paused;
+                }
+            }
+            if (progress <= 1) {
+                this._stateMgrs[1] = new Receive2WayDemo.__Receive2WayDemo_1(this);
+                if (!this.PostProgressInc(s, ctx, 2)) {
+                    return global::Microsoft.XLANGs.Core.StopConditions.Paused;
+                }
+            }
+            if (progress <= 2) {
+                if (!this.PreProgressInc(s, ctx, 3)) {
+                    return global::Microsoft.XLANGs.Core.StopConditions.Paused;
+                }
+                ctx.StartContext(s, (global::Microsoft.XLANGs.Core.Context)this._stateMgrs[1]);
+                return global::Microsoft.XLANGs.Core.StopConditions.Blocked;
+            }
+            if (progress <= 3) {
+                if (!this.PreProgressInc(s, ctx, 4)) {
+                    return global::Microsoft.XLANGs.Core.StopConditions.Paused;
+                }
+                ((global::Microsoft.XLANGs.Core.Context)this._stateMgrs[1]).Finally();
+                ctx.OnCommit();
+            }
+            s.SegmentDone();
+            return global::Microsoft.XLANGs.Core.StopConditions.Completed;
+        }
+        
         public global::Microsoft.XLANGs.Core.StopConditions segment1(global::Microsoft.XLANGs.Core.StopConditions stopOn) {
             global::Microsoft.XLANGs.Core.Envelope envelope;
             global::Microsoft.XLANGs.Core.Segment s = this._segments[1];

@@ -602,6 +602,51 @@ namespace LANNORIO.Sample.Processes
                 this.Add(new Microsoft.XLANGs.Core.FullySpecifiedPredicate(Call2WayMock._prop_LANNORIO_Sample_Processes_Schemas_Property2, Microsoft.XLANGs.Core.PredicateBase.Operators.Equals, ((object)("2Way"))));
             }
         }
+        public Microsoft.XLANGs.Core.StopConditions segment0(Microsoft.XLANGs.Core.StopConditions stopOn)
+        {
+            Microsoft.XLANGs.Core.Segment currentSegment = this._segments[0];
+            Microsoft.XLANGs.Core.Context currentContext = ((Microsoft.XLANGs.Core.Context)(this._stateMgrs[0]));
+            LANNORIO.Sample.Processes.Call2WayMock.__Call2WayMock_root_0 __rootContext = ((LANNORIO.Sample.Processes.Call2WayMock.__Call2WayMock_root_0)(this._stateMgrs[0]));
+            switch (currentSegment.Progress)
+            {
+                case 0:
+                    this.Demo_2WayFromMock = new LANNORIO.Sample.Processes.Demo_2WayFromMock_PT(0, this);
+                    this.Demo_To2WayMock = new LANNORIO.Sample.Processes.Demo_To2WayMock_PT(1, this);
+                    __rootContext.__subWrapper0 = new Microsoft.XLANGs.Core.SubscriptionWrapper(this.ActivationSubGuids[0]);
+                    currentContext.PrologueCompleted = true;
+                    if ((!this.PostProgressInc(currentSegment, currentContext, 1)))
+                    {
+                        return Microsoft.XLANGs.Core.StopConditions.Paused;
+                    }
+                    goto case 1;
+                case 1:
+                    this._stateMgrs[1] = new LANNORIO.Sample.Processes.Call2WayMock.__Call2WayMock_1(this);
+                    if ((!this.PostProgressInc(currentSegment, currentContext, 2)))
+                    {
+                        return Microsoft.XLANGs.Core.StopConditions.Paused;
+                    }
+                    goto case 2;
+                case 2:
+                    if ((!this.PreProgressInc(currentSegment, currentContext, 3)))
+                    {
+                        return Microsoft.XLANGs.Core.StopConditions.Paused;
+                    }
+                    currentContext.StartContext(currentSegment, ((Microsoft.XLANGs.Core.Context)(this._stateMgrs[1])));
+                    return Microsoft.XLANGs.Core.StopConditions.Blocked;
+                case 3:
+                    if ((!this.PreProgressInc(currentSegment, currentContext, 4)))
+                    {
+                        return Microsoft.XLANGs.Core.StopConditions.Paused;
+                    }
+                    ((Microsoft.XLANGs.Core.Context)(this._stateMgrs[1])).Finally();
+                    currentContext.OnCommit();
+                    goto case 4;
+                case 4:
+                    currentSegment.SegmentDone();
+                    break;
+            }
+            return Microsoft.XLANGs.Core.StopConditions.Completed;
+        }
         public Microsoft.XLANGs.Core.StopConditions segment1(Microsoft.XLANGs.Core.StopConditions stopOn)
         {
             Microsoft.XLANGs.Core.Envelope envelope = null;
