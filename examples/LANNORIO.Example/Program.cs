@@ -39,12 +39,23 @@ namespace LANNORIO.Example
             return 2;
         }
 
-        // The host as BizTalk runs it here: the orchestrations of LANNORIO.Sample.Processes enlisted.
+        // The host as BizTalk runs it here: the orchestrations of LANNORIO.Sample.Processes enlisted,
+        // and Call2WayMock's Demo_To2WayMock port bound to the 2-way mock.
         public static BTXSession CreateHost()
         {
             BTXSession host = new BTXSession();
             host.Enlist(typeof(LANNORIO.Sample.Processes.Schemas.Demo).Assembly);
+            host.Bind("Demo_To2WayMock", Mock);
             return host;
+        }
+
+        // The 2-way mock: it answers with a Demo of its own, made from the request's.
+        private static XmlDocument Mock(XmlDocument request)
+        {
+            XmlDocument answer = (XmlDocument)request.Clone();
+            XmlNode field1 = answer.DocumentElement.SelectSingleNode("Field1");
+            field1.InnerText = "Mock answer to " + field1.InnerText;
+            return answer;
         }
 
         // Runs the map of LANNORIO.Mocking.Mappings named by its class on the document in the file.

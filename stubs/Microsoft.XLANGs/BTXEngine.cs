@@ -1,6 +1,6 @@
 // Stand-in for BizTalk Server's Microsoft.BizTalk.XLANGs.BTXEngine, which cannot be had here.
 // BTXSession plays the host: it enlists the orchestrations of an assembly, takes a document on a
-// request-response receive, promotes its properties, activates every orchestration whose subscription
+// request-response receive, splits an envelope into its records, promotes their properties, activates every orchestration whose subscription
 // matches, runs their segments and hands back their answers. It is a plain stand-in, not BizTalk.
 namespace Microsoft.BizTalk.XLANGs.BTXEngine
 {
@@ -140,6 +140,18 @@ namespace Microsoft.BizTalk.XLANGs.BTXEngine
             Dictionary<XmlQualifiedName, object> properties = new Dictionary<XmlQualifiedName, object>();
             if (_schemas.TryGetValue(messageType, out Type schema))
             {
+                BodyXPathAttribute body = schema.GetCustomAttribute<BodyXPathAttribute>();
+                if (body != null)
+                {
+                    // An envelope: each record under its body is a message of its own.
+                    foreach (XmlElement record in document.SelectSingleNode(body.BodyXPath).ChildNodes.OfType<XmlElement>())
+                    {
+                        XmlDocument single = new XmlDocument();
+                        single.AppendChild(single.ImportNode(record, true));
+                        Route(single, activated);
+                    }
+                    return;
+                }
                 foreach (PropertyAttribute property in schema.GetCustomAttributes<PropertyAttribute>())
                 {
                     XmlNode node = document.SelectSingleNode(property.XPath);

@@ -1,6 +1,8 @@
 namespace LANNORIO.Tests
 {
+    using System;
     using System.Collections.Generic;
+    using System.Diagnostics;
     using System.IO;
     using System.Linq;
     using System.Xml;
@@ -46,6 +48,27 @@ namespace LANNORIO.Tests
             host.Log = log;
             Assert.Empty(host.Receive(Demo("1WayDemo", "1Way")));
             Assert.Contains("no orchestration subscribed", log.ToString());
+        }
+
+        [Fact]
+        public void Call2WayMockAnswersWithTheMocksAnswerAfterItsDelay()
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            XMessage answer = Assert.Single(Program.CreateHost().Receive(Demo("Ping", "2Way")));
+            Assert.True(watch.Elapsed >= TimeSpan.FromSeconds(5), "answered after " + watch.Elapsed);
+            Assert.Equal(Demo("Mock answer to Ping", "2Way").OuterXml, Parts(answer)["part"]);
+        }
+
+        [Fact]
+        public void EachRecordOfAnEnvelopeGetsItsOwnAnswer()
+        {
+            XmlDocument envelope = new XmlDocument();
+            envelope.LoadXml("<ns0:Enveloppe xmlns:ns0='http://LANNORIO.Sample.Processes.EnvelopeDemo'>" + Demo("2WayDemo", "first").InnerXml + Demo("second", "2Way").InnerXml + "</ns0:Enveloppe>");
+            IList<XMessage> answers = Program.CreateHost().Receive(envelope);
+            Assert.Equal(2, answers.Count);
+            Assert.Equal(Demo("2WayDemo", "first").OuterXml, Parts(answers[0])["MainPart"]);
+            Assert.Equal("<SomeDoc><Field1>Value1</Field1></SomeDoc>", Parts(answers[0])["Part2"]);
+            Assert.Equal(Demo("Mock answer to second", "2Way").OuterXml, Parts(answers[1])["part"]);
         }
     }
 }
