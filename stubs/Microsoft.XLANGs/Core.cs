@@ -157,9 +157,15 @@ namespace Microsoft.XLANGs.Core
     // The messages, or the timeout, that a segment waits for.
     public sealed class Subscription
     {
+        internal readonly Guid Id;
         internal readonly Queue<Envelope> Messages = new Queue<Envelope>();
         internal DateTime? Due;
         internal Segment Waiter;
+
+        internal Subscription(Guid id)
+        {
+            Id = id;
+        }
 
         internal void Deliver(Envelope envelope)
         {
@@ -377,7 +383,7 @@ namespace Microsoft.XLANGs.Core
         {
             if (!_subscriptions.TryGetValue(id, out Subscription subscription))
             {
-                subscription = new Subscription();
+                subscription = new Subscription(id);
                 _subscriptions.Add(id, subscription);
             }
             return subscription;
@@ -385,14 +391,7 @@ namespace Microsoft.XLANGs.Core
 
         public void DeleteTimeout(Subscription subscription)
         {
-            foreach (KeyValuePair<Guid, Subscription> entry in _subscriptions)
-            {
-                if (entry.Value == subscription)
-                {
-                    _subscriptions.Remove(entry.Key);
-                    return;
-                }
-            }
+            _subscriptions.Remove(subscription.Id);
         }
     }
 
