@@ -12,6 +12,8 @@ namespace EnvDTE
     [ComImport()]
     public interface ProjectItems : IEnumerable
     {
+        void _VtblGap1_3();
+
         // Summary:
         //     Gets an enumerator for this enumerator object.
         //
@@ -20,6 +22,8 @@ namespace EnvDTE
         [DispId(-4)]
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
         new IEnumerator GetEnumerator();
+
+        void _VtblGap2_2();
 
         // Summary:
         //     Adds a project item to the project from a file.
@@ -33,6 +37,8 @@ namespace EnvDTE
         [DispId(202)]
         [return: MarshalAs(UnmanagedType.Interface)]
         ProjectItem AddFromFile([In, MarshalAs(UnmanagedType.BStr)] string FileName);
+
+        void _VtblGap3_3();
         //
         // Summary:
         //     Adds a ProjectItem that is a folder.
