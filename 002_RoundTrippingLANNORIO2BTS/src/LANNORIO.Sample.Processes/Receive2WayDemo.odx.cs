@@ -10,8 +10,8 @@ namespace LANNORIO.Sample.Processes {
     }, new global::System.Type[] {
     })]
     [global::Microsoft.XLANGs.BaseTypes.ServiceAttribute(global::Microsoft.XLANGs.BaseTypes.EXLangSAccess.eInternal, global::Microsoft.XLANGs.BaseTypes.EXLangSServiceInfo.eNone)]
-    [global::Microsoft.XLANGs.BaseTypes.StaticSubscriptionAttribute(((int)(0)), "Mock2Way_FromLANNORIO", "Get2WayDemo", ((int)(0)), ((int)(-1)), true)]
-    [global::Microsoft.XLANGs.BaseTypes.ActivationPredicateAttribute(((int)(0)), new bool[] {
+    [global::Microsoft.XLANGs.BaseTypes.StaticSubscriptionAttribute(0, "Mock2Way_FromLANNORIO", "Get2WayDemo", 0, -1, true)]
+    [global::Microsoft.XLANGs.BaseTypes.ActivationPredicateAttribute(global::Microsoft.XLANGs.BaseTypes.EXLangPredicateOperator.AND, new bool[] {
             true}, new global::System.Type[] {
             typeof(global::LANNORIO.Sample.Processes.Schemas.Property1)}, new Microsoft.XLANGs.BaseTypes.EXLangPredicateOperator[] {
             global::Microsoft.XLANGs.BaseTypes.EXLangPredicateOperator.Equals}, new object[] {
@@ -294,12 +294,13 @@ namespace LANNORIO.Sample.Processes {
             }
         }
 
-	protected override bool HasActivation {
-	    get {
-		return true;
-	    }
-	}
-	static Receive2WayDemo() {
+        protected override bool HasActivation {
+            get {
+                return true;
+            }
+        }
+        
+        static Receive2WayDemo() {
             _serviceId = global::Microsoft.XLANGs.Core.HashHelper.HashServiceType(typeof(Receive2WayDemo));
             _predicates0 = new global::Microsoft.XLANGs.Core.PredicateGroup[1] {
                     new Receive2WayDemo.PredicateSet0_0()};
@@ -409,9 +410,9 @@ namespace LANNORIO.Sample.Processes {
         
         public static System.Collections.Hashtable PortsInformation {
             get {
-                System.Collections.Hashtable tempReference = new System.Collections.Hashtable();
-                tempReference[_portInfo[0].Name] = _portInfo[0];
-                return tempReference;
+                System.Collections.Hashtable portHash = new System.Collections.Hashtable();
+                portHash[_portInfo[0].Name] = _portInfo[0];
+                return portHash;
             }
         }
         
@@ -435,15 +436,13 @@ namespace LANNORIO.Sample.Processes {
         
         public static object[] StaticSubscriptionsInformation {
             get {
-                object[] tempReference = new object[1];
-                object[] tempReference3 = new object[5] {
-                        _portInfo[0],
-                        0,
-                        _predicates0,
-                        -1,
-                        true};
-                tempReference[0] = tempReference3;
-                return tempReference;
+                return new object[1] {
+                        new object[5] {
+                                _portInfo[0],
+                                0,
+                                _predicates0,
+                                -1,
+                                true}};
             }
         }
         
@@ -502,7 +501,7 @@ namespace LANNORIO.Sample.Processes {
         public global::Microsoft.XLANGs.Core.StopConditions segment1(global::Microsoft.XLANGs.Core.StopConditions stopOn) {
             global::Microsoft.XLANGs.Core.Envelope envelope;
             global::Microsoft.XLANGs.Core.Segment s = this._segments[1];
-            global::Microsoft.XLANGs.Core.Context parentctx = (global::Microsoft.XLANGs.Core.Context)this._stateMgrs[1];
+            global::Microsoft.XLANGs.Core.Context scopeCtx = (global::Microsoft.XLANGs.Core.Context)this._stateMgrs[1];
             Receive2WayDemo.__Receive2WayDemo_root_0 __Receive2WayDemo_root_0ctx = ((Receive2WayDemo.__Receive2WayDemo_root_0)(this._stateMgrs[0]));
             Receive2WayDemo.__Receive2WayDemo_1 ctx = ((Receive2WayDemo.__Receive2WayDemo_1)(this._stateMgrs[1]));
             int progress = s.Progress;
@@ -511,13 +510,13 @@ namespace LANNORIO.Sample.Processes {
             }
             if (progress <= 0) {
                 ctx.__tmpXmlDoc = new Microsoft.XLANGs.RuntimeTypes.XmlDocumentSerializationProxy();
-                parentctx.PrologueCompleted = true;
-                if (!this.PostProgressInc(s, parentctx, 1)) {
+                scopeCtx.PrologueCompleted = true;
+                if (!this.PostProgressInc(s, scopeCtx, 1)) {
                     return global::Microsoft.XLANGs.Core.StopConditions.Paused;
                 }
             }
             if (progress <= 1) {
-                if (!this.PreProgressInc(s, parentctx, 2)) {
+                if (!this.PreProgressInc(s, scopeCtx, 2)) {
                     return global::Microsoft.XLANGs.Core.StopConditions.Paused;
                 }
                 this.Tracker.FireEvent(__eventLocations[0], __eventData[0], this._stateMgrs[1].TrackDataStream);
@@ -526,7 +525,7 @@ namespace LANNORIO.Sample.Processes {
                 }
             }
             if (progress <= 2) {
-                if (!this.PreProgressInc(s, parentctx, 3)) {
+                if (!this.PreProgressInc(s, scopeCtx, 3)) {
                     return global::Microsoft.XLANGs.Core.StopConditions.Paused;
                 }
                 this.Tracker.FireEvent(__eventLocations[1], __eventData[1], this._stateMgrs[1].TrackDataStream);
@@ -544,30 +543,30 @@ namespace LANNORIO.Sample.Processes {
                 ctx.__inDemo = new __messagetype_LANNORIO_Sample_Processes_Schemas_Demo("inDemo", ctx);
                 ctx.RefMessage(ctx.__inDemo);
                 this.Mock2Way_FromLANNORIO.ReceiveMessage(0, envelope, ctx.__inDemo, null, (global::Microsoft.XLANGs.Core.Context)this._stateMgrs[1], s);
-                if (!this.PostProgressInc(s, parentctx, 4)) {
+                if (!this.PostProgressInc(s, scopeCtx, 4)) {
                     return global::Microsoft.XLANGs.Core.StopConditions.Paused;
                 }
             }
             if (progress <= 4) {
-                if (!this.PreProgressInc(s, parentctx, 5)) {
+                if (!this.PreProgressInc(s, scopeCtx, 5)) {
                     return global::Microsoft.XLANGs.Core.StopConditions.Paused;
                 }
-                global::Microsoft.XLANGs.RuntimeTypes.EventData tempReference240 = new global::Microsoft.XLANGs.RuntimeTypes.EventData(global::Microsoft.XLANGs.RuntimeTypes.Operation.End | global::Microsoft.XLANGs.RuntimeTypes.Operation.Receive);
-                tempReference240.Messages.Add(ctx.__inDemo);
-                tempReference240.PortName = "Mock2Way_FromLANNORIO";
-                this.Tracker.FireEvent(__eventLocations[2], tempReference240, this._stateMgrs[1].TrackDataStream);
+                global::Microsoft.XLANGs.RuntimeTypes.EventData eventData = new global::Microsoft.XLANGs.RuntimeTypes.EventData(global::Microsoft.XLANGs.RuntimeTypes.Operation.End | global::Microsoft.XLANGs.RuntimeTypes.Operation.Receive);
+                eventData.Messages.Add(ctx.__inDemo);
+                eventData.PortName = "Mock2Way_FromLANNORIO";
+                this.Tracker.FireEvent(__eventLocations[2], eventData, this._stateMgrs[1].TrackDataStream);
                 if (this.IsDebugged) {
                     return global::Microsoft.XLANGs.Core.StopConditions.InBreakpoint;
                 }
             }
             if (progress <= 5) {
                 ctx.__tmpXmlDoc.UnderlyingXmlDocument = new global::System.Xml.XmlDocument();
-                if (!this.PostProgressInc(s, parentctx, 6)) {
+                if (!this.PostProgressInc(s, scopeCtx, 6)) {
                     return global::Microsoft.XLANGs.Core.StopConditions.Paused;
                 }
             }
             if (progress <= 6) {
-                if (!this.PreProgressInc(s, parentctx, 7)) {
+                if (!this.PreProgressInc(s, scopeCtx, 7)) {
                     return global::Microsoft.XLANGs.Core.StopConditions.Paused;
                 }
                 this.Tracker.FireEvent(__eventLocations[4], __eventData[2], this._stateMgrs[1].TrackDataStream);
@@ -585,7 +584,7 @@ namespace LANNORIO.Sample.Processes {
                         ctx.__inDemo = null;
                     }
                 }
-                ((Microsoft.XLANGs.BaseTypes.XLANGPart)(outDemo.Part2)).LoadFrom(ctx.__tmpXmlDoc.UnderlyingXmlDocument);
+                outDemo.Part2.LoadFrom(ctx.__tmpXmlDoc.UnderlyingXmlDocument);
                 if (ctx != null) {
                     ctx.__tmpXmlDoc = null;
                 }
@@ -595,23 +594,23 @@ namespace LANNORIO.Sample.Processes {
                 ctx.__outDemo = outDemo;
                 ctx.RefMessage(ctx.__outDemo);
                 ctx.__outDemo.ConstructionCompleteEvent(false);
-                if (!this.PostProgressInc(s, parentctx, 8)) {
+                if (!this.PostProgressInc(s, scopeCtx, 8)) {
                     return global::Microsoft.XLANGs.Core.StopConditions.Paused;
                 }
             }
             if (progress <= 8) {
-                if (!this.PreProgressInc(s, parentctx, 9)) {
+                if (!this.PreProgressInc(s, scopeCtx, 9)) {
                     return global::Microsoft.XLANGs.Core.StopConditions.Paused;
                 }
-                global::Microsoft.XLANGs.RuntimeTypes.EventData tempReference243 = new global::Microsoft.XLANGs.RuntimeTypes.EventData(global::Microsoft.XLANGs.RuntimeTypes.Operation.End | global::Microsoft.XLANGs.RuntimeTypes.Operation.Construct);
-                tempReference243.Messages.Add(ctx.__outDemo);
-                this.Tracker.FireEvent(__eventLocations[5], tempReference243, this._stateMgrs[1].TrackDataStream);
+                global::Microsoft.XLANGs.RuntimeTypes.EventData eventData = new global::Microsoft.XLANGs.RuntimeTypes.EventData(global::Microsoft.XLANGs.RuntimeTypes.Operation.End | global::Microsoft.XLANGs.RuntimeTypes.Operation.Construct);
+                eventData.Messages.Add(ctx.__outDemo);
+                this.Tracker.FireEvent(__eventLocations[5], eventData, this._stateMgrs[1].TrackDataStream);
                 if (this.IsDebugged) {
                     return global::Microsoft.XLANGs.Core.StopConditions.InBreakpoint;
                 }
             }
             if (progress <= 9) {
-                if (!this.PreProgressInc(s, parentctx, 10)) {
+                if (!this.PreProgressInc(s, scopeCtx, 10)) {
                     return global::Microsoft.XLANGs.Core.StopConditions.Paused;
                 }
                 this.Tracker.FireEvent(__eventLocations[6], __eventData[3], this._stateMgrs[1].TrackDataStream);
@@ -623,12 +622,12 @@ namespace LANNORIO.Sample.Processes {
                 if (!ctx.PrepareToPendingCommit(s)) {
                     return global::Microsoft.XLANGs.Core.StopConditions.MayYield;
                 }
-                if (!this.PostProgressInc(s, parentctx, 11)) {
+                if (!this.PostProgressInc(s, scopeCtx, 11)) {
                     return global::Microsoft.XLANGs.Core.StopConditions.Paused;
                 }
             }
             if (progress <= 11) {
-                if (!this.PreProgressInc(s, parentctx, 12)) {
+                if (!this.PreProgressInc(s, scopeCtx, 12)) {
                     return global::Microsoft.XLANGs.Core.StopConditions.Paused;
                 }
                 this.Mock2Way_FromLANNORIO.SendMessage(0, ctx.__outDemo, null, null, ctx, s, Microsoft.XLANGs.Core.ActivityFlags.NextActivityPersists);
@@ -641,13 +640,13 @@ namespace LANNORIO.Sample.Processes {
                 }
             }
             if (progress <= 12) {
-                if (!this.PreProgressInc(s, parentctx, 13)) {
+                if (!this.PreProgressInc(s, scopeCtx, 13)) {
                     return global::Microsoft.XLANGs.Core.StopConditions.Paused;
                 }
-                global::Microsoft.XLANGs.RuntimeTypes.EventData tempReference247 = new global::Microsoft.XLANGs.RuntimeTypes.EventData(global::Microsoft.XLANGs.RuntimeTypes.Operation.End | global::Microsoft.XLANGs.RuntimeTypes.Operation.Send);
-                tempReference247.Messages.Add(ctx.__outDemo);
-                tempReference247.PortName = "Mock2Way_FromLANNORIO";
-                this.Tracker.FireEvent(__eventLocations[7], tempReference247, this._stateMgrs[1].TrackDataStream);
+                global::Microsoft.XLANGs.RuntimeTypes.EventData eventData = new global::Microsoft.XLANGs.RuntimeTypes.EventData(global::Microsoft.XLANGs.RuntimeTypes.Operation.End | global::Microsoft.XLANGs.RuntimeTypes.Operation.Send);
+                eventData.Messages.Add(ctx.__outDemo);
+                eventData.PortName = "Mock2Way_FromLANNORIO";
+                this.Tracker.FireEvent(__eventLocations[7], eventData, this._stateMgrs[1].TrackDataStream);
                 if (ctx != null) {
                     if (ctx.__outDemo != null) {
                         ctx.UnrefMessage(ctx.__outDemo);
@@ -659,7 +658,7 @@ namespace LANNORIO.Sample.Processes {
                 }
             }
             if (progress <= 13) {
-                if (!this.PreProgressInc(s, parentctx, 14)) {
+                if (!this.PreProgressInc(s, scopeCtx, 14)) {
                     return global::Microsoft.XLANGs.Core.StopConditions.Paused;
                 }
                 this.Tracker.FireEvent(__eventLocations[3], __eventData[4], this._stateMgrs[1].TrackDataStream);
@@ -671,12 +670,12 @@ namespace LANNORIO.Sample.Processes {
                 if (!ctx.CleanupAndPrepareToCommit(s)) {
                     return global::Microsoft.XLANGs.Core.StopConditions.MayYield;
                 }
-                if (!this.PostProgressInc(s, parentctx, 15)) {
+                if (!this.PostProgressInc(s, scopeCtx, 15)) {
                     return global::Microsoft.XLANGs.Core.StopConditions.Paused;
                 }
             }
             if (progress <= 15) {
-                if (!this.PreProgressInc(s, parentctx, 16)) {
+                if (!this.PreProgressInc(s, scopeCtx, 16)) {
                     return global::Microsoft.XLANGs.Core.StopConditions.Paused;
                 }
                 ctx.OnCommit();
