@@ -20,7 +20,7 @@ namespace Microsoft.XLANGs.BaseTypes
 
     public enum EXLangSCallCompensationInfo { eNone, eHasRequestResponse }
 
-    public enum EXLangPredicateOperator { AND, Equals, Eq }
+    public enum EXLangPredicateOperator { AND, Equals }
 
     [Flags]
     public enum EXLangSParameter { ePort = 1, eImplements = 2, eUses = 4 }
@@ -38,12 +38,7 @@ namespace Microsoft.XLANGs.BaseTypes
 
     public sealed class StaticSubscriptionAttribute : Attribute { public StaticSubscriptionAttribute(int index, string port, string operation, int operationIndex, int convoySet, bool activation) { } }
 
-    public sealed class ActivationPredicateAttribute : Attribute
-    {
-        public ActivationPredicateAttribute(int index, bool[] promoted, Type[] properties, EXLangPredicateOperator[] operators, object[] values) { }
-
-        public ActivationPredicateAttribute(EXLangPredicateOperator join, bool[] promoted, Type[] properties, EXLangPredicateOperator[] operators, object[] values) { }
-    }
+    public sealed class ActivationPredicateAttribute : Attribute { public ActivationPredicateAttribute(EXLangPredicateOperator join, bool[] promoted, Type[] properties, EXLangPredicateOperator[] operators, object[] values) { } }
 
     public sealed class CallCompensationAttribute : Attribute { public CallCompensationAttribute(EXLangSCallCompensationInfo info, string[] called, string[] compensated) { } }
 

@@ -19,7 +19,7 @@ namespace LANNORIO.Sample.Processes
     [Microsoft.XLANGs.BaseTypes.ActivationPredicateAttribute(Microsoft.XLANGs.BaseTypes.EXLangPredicateOperator.AND, new bool[] {
             true}, new System.Type[] {
             typeof(LANNORIO.Sample.Processes.Schemas.Property2)}, new Microsoft.XLANGs.BaseTypes.EXLangPredicateOperator[] {
-            Microsoft.XLANGs.BaseTypes.EXLangPredicateOperator.Eq}, new object[] {
+            Microsoft.XLANGs.BaseTypes.EXLangPredicateOperator.Equals}, new object[] {
             "2Way"})]
     [Microsoft.XLANGs.BaseTypes.ServiceAttribute(Microsoft.XLANGs.BaseTypes.EXLangSAccess.eInternal, Microsoft.XLANGs.BaseTypes.EXLangSServiceInfo.eNone)]
     [Microsoft.XLANGs.BaseTypes.StaticSubscriptionAttribute(0, "Demo_2WayFromMock", "GetDemo", 0, -1, true)]
@@ -599,7 +599,7 @@ namespace LANNORIO.Sample.Processes
             public PredicateSet0_0() : 
                     base(1)
             {
-                this.Add(new Microsoft.XLANGs.Core.FullySpecifiedPredicate(Call2WayMock._prop_LANNORIO_Sample_Processes_Schemas_Property2, Microsoft.XLANGs.Core.PredicateBase.Operators.Equals, ((object)("2Way"))));
+                this.Add(new Microsoft.XLANGs.Core.FullySpecifiedPredicate(Call2WayMock._prop_LANNORIO_Sample_Processes_Schemas_Property2, Microsoft.XLANGs.Core.PredicateBase.Operators.Equals, "2Way"));
             }
         }
         public Microsoft.XLANGs.Core.StopConditions segment0(Microsoft.XLANGs.Core.StopConditions stopOn)
@@ -719,7 +719,7 @@ namespace LANNORIO.Sample.Processes
                     }
                     goto case 5;
                 case 5:
-                    currentLocalContext.__tmpXmlDoc.UnderlyingXmlDocument = ((System.Xml.XmlDocument)(new System.Xml.XmlDocument()));
+                    currentLocalContext.__tmpXmlDoc.UnderlyingXmlDocument = new System.Xml.XmlDocument();
                     if ((currentLocalContext != null))
                     {
                         currentLocalContext.__tmpXmlDoc = null;
