@@ -25,8 +25,7 @@ namespace LANNORIO.Sample.Processes {
         }
         
         public override Microsoft.XLANGs.Core.PortBase Clone() {
-            Demo2Way_FromLANNORIO_PT _pObj = new Demo2Way_FromLANNORIO_PT(this);
-            return _pObj;
+            return new Demo2Way_FromLANNORIO_PT(this);
         }
         
         public static System.Collections.Hashtable OperationsInformation {
@@ -66,8 +65,7 @@ namespace LANNORIO.Sample.Processes {
         }
         
         public override Microsoft.XLANGs.Core.PortBase Clone() {
-            Demo_To2WayMock_PT _pObj = new Demo_To2WayMock_PT(this);
-            return _pObj;
+            return new Demo_To2WayMock_PT(this);
         }
         
         public static System.Collections.Hashtable OperationsInformation {
@@ -107,8 +105,7 @@ namespace LANNORIO.Sample.Processes {
         }
         
         public override Microsoft.XLANGs.Core.PortBase Clone() {
-            Demo_2WayFromMock_PT _pObj = new Demo_2WayFromMock_PT(this);
-            return _pObj;
+            return new Demo_2WayFromMock_PT(this);
         }
         
         public static System.Collections.Hashtable OperationsInformation {
@@ -148,8 +145,7 @@ namespace LANNORIO.Sample.Processes {
         }
         
         public override Microsoft.XLANGs.Core.PortBase Clone() {
-            Demo_To1WayMock_PT _pObj = new Demo_To1WayMock_PT(this);
-            return _pObj;
+            return new Demo_To1WayMock_PT(this);
         }
         
         public static System.Collections.Hashtable OperationsInformation {
@@ -189,8 +185,7 @@ namespace LANNORIO.Sample.Processes {
         }
         
         public override Microsoft.XLANGs.Core.PortBase Clone() {
-            Mock1Way_FromLANNORIO_PT _pObj = new Mock1Way_FromLANNORIO_PT(this);
-            return _pObj;
+            return new Mock1Way_FromLANNORIO_PT(this);
         }
         
         public static System.Collections.Hashtable OperationsInformation {
